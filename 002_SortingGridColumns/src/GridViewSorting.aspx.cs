@@ -23,7 +23,7 @@ namespace SortingGridColumns
             {
                 ViewState["ViewGrid"] = getData();
             }
-            GridView1.DataSource = (DataTable)ViewState["ViewGrid"];
+            GridView1.DataSource = ViewState["ViewGrid"];
             GridView1.DataBind();
         }
         public static DataTable getData()
