@@ -9,8 +9,7 @@ namespace MvcSortingAngularJs.Controllers
     {
         public ActionResult Index()
         {
-            List<EmployeeClass> lstemployee = getData();
-            return View(lstemployee);
+            return View(getData());
         }
         public List<EmployeeClass> getData()
         {
